@@ -96,6 +96,30 @@ namespace Autodesk.Revit
     {
         private unsafe NativePointIterator* m_weakPtr;
 
+        /// <summary>
+        /// Links a new 8-byte proxy block to the object; a null object gives an empty link.
+        /// </summary>
+        internal unsafe PointIteratorWeakHandle(PointIterator* ptr)
+        {
+            m_weakPtr = Module1.SetIteratorOnProxy((NativePointIterator*)Module1.@new(8UL), ptr);
+        }
+
+        ~PointIteratorWeakHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// True while this handle holds its link and the link still resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.GetReferenceableClass((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
+
         private unsafe void deleteWeakPointer()
         {
             // The field is cleared in the finally block even if deletion throws, so a second
@@ -277,6 +301,30 @@ namespace Autodesk.Revit
     {
         private unsafe NativePointCollection* m_weakPtr;
 
+        /// <summary>
+        /// Links a new 8-byte proxy block to the object; a null object gives an empty link.
+        /// </summary>
+        internal unsafe PointCollectionWeakHandle(PointCollection* ptr)
+        {
+            m_weakPtr = Module1.SetCollectionOnProxy((NativePointCollection*)Module1.@new(8UL), ptr);
+        }
+
+        ~PointCollectionWeakHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// True while this handle holds its link and the link still resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.GetReferenceableClass((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
+
         private unsafe void deleteWeakPointer()
         {
             try
@@ -417,6 +465,30 @@ namespace Autodesk.Revit
     {
         private unsafe NativePointSetIterator* m_weakPtr;
 
+        /// <summary>
+        /// Links a new 8-byte proxy block to the object; a null object gives an empty link.
+        /// </summary>
+        internal unsafe PointSetIteratorWeakHandle(IPointSetIterator* ptr)
+        {
+            m_weakPtr = Module1.SetSetIteratorOnProxy((NativePointSetIterator*)Module1.@new(8UL), ptr);
+        }
+
+        ~PointSetIteratorWeakHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// True while this handle holds its link and the link still resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.GetReferenceableClass((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
+
         private unsafe void deleteWeakPointer()
         {
             try
@@ -535,6 +607,30 @@ namespace Autodesk.Revit
     internal class PointCloudAccessWeakHandle : IDisposable
     {
         private unsafe NativePointCloudAccess* m_weakPtr;
+
+        /// <summary>
+        /// Links a new 8-byte proxy block to the object; a null object gives an empty link.
+        /// </summary>
+        internal unsafe PointCloudAccessWeakHandle(IPointCloudAccess* ptr)
+        {
+            m_weakPtr = Module1.SetCloudAccessOnProxy((NativePointCloudAccess*)Module1.@new(8UL), ptr);
+        }
+
+        ~PointCloudAccessWeakHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// True while this handle holds its link and the link still resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.GetReferenceableClass((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
 
         private unsafe void deleteWeakPointer()
         {
@@ -655,6 +751,30 @@ namespace Autodesk.Revit
     {
         private unsafe NativePointCloudEngine* m_weakPtr;
 
+        /// <summary>
+        /// Links a new 8-byte proxy block to the object; a null object gives an empty link.
+        /// </summary>
+        internal unsafe PointCloudEngineWeakHandle(IPointCloudEngine* ptr)
+        {
+            m_weakPtr = Module1.SetEngineOnProxy((NativePointCloudEngine*)Module1.@new(8UL), ptr);
+        }
+
+        ~PointCloudEngineWeakHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// True while this handle holds its link and the link still resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.GetReferenceableClass((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
+
         private unsafe void deleteWeakPointer()
         {
             try
@@ -770,13 +890,35 @@ namespace Autodesk.Revit.Proxy.DB.PointClouds
 
 namespace Autodesk.Revit
 {
-    /// <summary>
-    /// Unlike the other weak handles, this class exposes no getValidPtr; PointCloudFilterProxy
-    /// still calls getValidPtr on it through m_wpRefObject.
-    /// </summary>
     internal class PointCloudFilterWeakHandle : IDisposable
     {
         private unsafe NativePointCloudFilter* m_weakPtr;
+
+        /// <summary>
+        /// Links a new 8-byte proxy block to the object; a null object gives an empty link.
+        /// </summary>
+        internal unsafe PointCloudFilterWeakHandle(PointCloudFilter* ptr)
+        {
+            // Linked as the other handles' Set*OnProxy members link: the link holds one reference.
+            ReferenceableClass* referenceable = ((ptr == null) ? null : Module1.AddReferenceableRef((ReferenceableClass*)ptr));
+            m_weakPtr = (NativePointCloudFilter*)Module1.SetProxyReferenceable((ProxyLink*)Module1.@new(8UL), referenceable);
+        }
+
+        ~PointCloudFilterWeakHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// True while this handle holds its link and the link still resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.GetReferenceableClass((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
 
         private unsafe void deleteWeakPointer()
         {
@@ -808,6 +950,15 @@ namespace Autodesk.Revit
             Dispose(true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
+        }
+
+        internal unsafe PointCloudFilter* getValidPtr()
+        {
+            Module1.validateManagedInstance((void*)m_weakPtr);
+            PointCloudFilter* ptr = (PointCloudFilter*)Module1.GetReferenceableClass((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance((void*)ptr);
+            GC.KeepAlive(this);
+            return ptr;
         }
     }
 }
