@@ -402,10 +402,8 @@ internal partial class Module1
 	{
 		if ((object)managedObj == null)
 		{
-			if (Module1.AllowsNullOutput(convParam))
-			{
-				Module1.InitElementId(nativeObj);
-			}
+			// An id, like a point, is a value: a null that is allowed leaves it as it is.
+			Module1.AllowsNullOutput(convParam);
 			return;
 		}
 		*nativeObj = managedObj.getNativeObjectAsElementId();
