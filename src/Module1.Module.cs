@@ -332,6 +332,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* AllocateAlignedBytes(ulong _Bytes)
 	{
+		if (_Bytes + BigAllocationAlignment + 7UL <= _Bytes)
+		{
+			Module1.ThrowAllocationOverflow();
+		}
 		ulong block = (ulong)Module1.@new(_Bytes + BigAllocationAlignment + 7UL);
 		ulong aligned = block + 8UL + BigAllocationAlignment - 1UL & ~(BigAllocationAlignment - 1UL);
 		*(ulong*)(aligned - 8UL) = block;

@@ -45,6 +45,7 @@ namespace PointCloudAccessAPI.Tests
             ulong* tooMany = stackalloc ulong[] { (ulong)long.MaxValue };
             Assert.Throws<OverflowException>(() => (IntPtr)Module1.AllocateWideCharsForCapacity(null, tooMany));
             Assert.Throws<OverflowException>(() => (IntPtr)Module1.AllocateWideCount(null, (ulong)long.MaxValue + 1UL));
+            Assert.Throws<OverflowException>(() => (IntPtr)Module1.AllocateWideCount(null, (ulong)long.MaxValue));
             Assert.Equal(ulong.MaxValue - 1UL, Module1.ComputeByteCount((ulong)long.MaxValue));
         }
 
