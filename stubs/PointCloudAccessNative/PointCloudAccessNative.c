@@ -16,6 +16,7 @@
  * A host object: this header, then the object's value. Pointers to an object point at its value.
  * The host holds one reference from creation until it destroys the object; every link holds
  * another. Once destroyed, links resolve to NULL; the memory goes with the last reference.
+ * The count changes atomically: the module's finalizers release links on their own thread.
  */
 typedef struct Header
 {
@@ -36,7 +37,7 @@ static void *make_object(size_t valueSize)
 
 static void drop_reference(void *object)
 {
-    if (--HEADER(object)->refs == 0)
+    if (__atomic_sub_fetch(&HEADER(object)->refs, 1, __ATOMIC_ACQ_REL) == 0)
         free(HEADER(object));
 }
 
@@ -72,7 +73,7 @@ void DestroyPointSetIterator(void *iterator) { ReleaseRawPointer(iterator); }
 
 void *AddReferenceableRef(void *object)
 {
-    HEADER(object)->refs++;
+    __atomic_add_fetch(&HEADER(object)->refs, 1, __ATOMIC_RELAXED);
     return object;
 }
 
