@@ -3,8 +3,13 @@ using System.Runtime.InteropServices;
 
 namespace std70
 {
+    /// <summary>
+    /// An iterator over a host array of strings: a pointer to its current AString.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     internal struct alz
     {
+        private long m_value;
     }
 }
