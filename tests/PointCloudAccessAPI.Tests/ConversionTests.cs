@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.PointClouds;
 using Autodesk.Revit.Proxy.Exceptions;
@@ -168,6 +169,14 @@ namespace PointCloudAccessAPI.Tests
             Host.Destroy(obj);
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ProxyLink* ConvertOutlineAndDropItsProxy(double* corners)
+        {
+            OutlineProxy outline = null;
+            Module1.ConvertOutlineToManaged((Outline*)corners, ref outline);
+            return Host.Watch(outline.getNativeObjectAsOutline());
+        }
+
         [Fact]
         public void J3_AnOutlineIsCopiedIntoItsProxy()
         {
@@ -180,6 +189,13 @@ namespace PointCloudAccessAPI.Tests
             Assert.Equal(new double[] { 0, 1, 2, 3, 4, 5 }, new ReadOnlySpan<double>(copy, 6).ToArray());
             ProxyLink* watch = Host.Watch(copy);
             outline.Dispose();
+            Assert.False(Host.IsAlive(watch));
+            Host.Unwatch(watch);
+
+            // A proxy dropped undisposed releases its copy when it is finalized.
+            watch = ConvertOutlineAndDropItsProxy(corners);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Assert.False(Host.IsAlive(watch));
             Host.Unwatch(watch);
         }

@@ -4,7 +4,7 @@ using Autodesk.Revit.Proxy.Exceptions;
 namespace Autodesk.Revit.Proxy.DB
 {
     /// <summary>
-    /// Owns a host outline; disposing it releases the outline once.
+    /// Owns a host outline; disposing it, or else its finalizer, releases the outline once.
     /// </summary>
     internal class OutlineProxy : IDisposable
     {
@@ -13,6 +13,11 @@ namespace Autodesk.Revit.Proxy.DB
         internal unsafe OutlineProxy(Outline* nativeObject)
         {
             m_pOwnedObject = nativeObject;
+        }
+
+        ~OutlineProxy()
+        {
+            Dispose();
         }
 
         internal unsafe Outline* getNativeObjectAsOutline()
@@ -26,6 +31,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         public unsafe void Dispose()
         {
+            GC.SuppressFinalize(this);
             Outline* outline = m_pOwnedObject;
             m_pOwnedObject = null;
             if (outline != null)
