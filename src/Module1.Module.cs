@@ -112,7 +112,7 @@ internal partial class Module1
 	[ModuleInitializer]
 	internal static unsafe void StartModule()
 	{
-		b.LanguageSupport support;
+		CrtImplementationDetails.LanguageSupport support;
 		Module1.CreateLanguageSupportHandle(&support);
 		try
 		{
@@ -128,13 +128,13 @@ internal partial class Module1
 	/// The start-up steps in order; each step names itself in the error message before it runs.
 	/// </summary>
 	[SecurityCritical]
-	internal static unsafe void LoadModule(b.LanguageSupport* support)
+	internal static unsafe void LoadModule(CrtImplementationDetails.LanguageSupport* support)
 	{
 		Module1.OnDefaultAppDomainLoadFailed(support);
-		unloadProgress = b.Progress.Started;
+		unloadProgress = CrtImplementationDetails.Progress.Started;
 		Module1.OnUnloadRegistrationFailed(support);
 		registrationCount = registrationCount + 1;
-		unloadProgress = b.Progress.Finished;
+		unloadProgress = CrtImplementationDetails.Progress.Finished;
 		moduleLoaded = true;
 	}
 
@@ -145,23 +145,23 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void InitializeDefaultAppDomain()
 	{
-		domainProgress = b.Progress.Started;
+		domainProgress = CrtImplementationDetails.Progress.Started;
 		if (Module1.ShouldInitializeModule())
 		{
-			finalProgress = b.Progress.Started;
+			finalProgress = CrtImplementationDetails.Progress.Started;
 			Module1._initatexit_m();
 			Module1._initatexit_app_domain();
-			finalProgress = b.Progress.Finished;
-			registrationProgress = b.Progress.Started;
+			finalProgress = CrtImplementationDetails.Progress.Finished;
+			registrationProgress = CrtImplementationDetails.Progress.Started;
 			foreach (Action initializer in perProcessInitializers)
 			{
 				((delegate*<void>)Module1.ResolveMethodPointer((delegate*<void*>)(nint)initializer.Method.MetadataToken))();
 			}
 			perProcessStarted = true;
 			initialized = true;
-			registrationProgress = b.Progress.Finished;
+			registrationProgress = CrtImplementationDetails.Progress.Finished;
 		}
-		domainProgress = b.Progress.Finished;
+		domainProgress = CrtImplementationDetails.Progress.Finished;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

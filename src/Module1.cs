@@ -20,10 +20,10 @@ internal partial class Module1
 	internal static int shutdownStarted;
 
 	[FixedAddressValueType]
-	internal static b.Progress registrationProgress;
+	internal static CrtImplementationDetails.Progress registrationProgress;
 
 	[FixedAddressValueType]
-	internal static b.Progress domainProgress;
+	internal static CrtImplementationDetails.Progress domainProgress;
 
 	[FixedAddressValueType]
 	internal static int registrationCount;
@@ -32,10 +32,10 @@ internal partial class Module1
 	internal static bool initialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress unloadProgress;
+	internal static CrtImplementationDetails.Progress unloadProgress;
 
 	[FixedAddressValueType]
-	internal static b.Progress finalProgress;
+	internal static CrtImplementationDetails.Progress finalProgress;
 
 	[FixedAddressValueType]
 	internal static unsafe delegate*<void>* __onexitend_app_domain;
@@ -3305,22 +3305,22 @@ internal partial class Module1
 
 	internal static void ThrowNestedModuleException(System.Exception innerException, System.Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage, System.Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterUninitializer(System.EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	/// <summary>
@@ -3391,22 +3391,22 @@ internal partial class Module1
 
 	internal static void ResetUnloadProgress()
 	{
-		unloadProgress = b.Progress.NotStarted;
+		unloadProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetRegistrationProgress()
 	{
-		registrationProgress = b.Progress.NotStarted;
+		registrationProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetFinalProgress()
 	{
-		finalProgress = b.Progress.NotStarted;
+		finalProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetDomainProgress()
 	{
-		domainProgress = b.Progress.NotStarted;
+		domainProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	/// <summary>
@@ -3414,7 +3414,7 @@ internal partial class Module1
 	/// error names this step.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe void OnDefaultAppDomainLoadFailed(b.LanguageSupport* support)
+	internal static unsafe void OnDefaultAppDomainLoadFailed(CrtImplementationDetails.LanguageSupport* support)
 	{
 		Module1.SetModuleErrorMessage((aoj*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		Module1.InitializeDefaultAppDomain();
@@ -3426,7 +3426,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void OnUnloadRegistrationFailed(b.LanguageSupport* support)
+	internal static unsafe void OnUnloadRegistrationFailed(CrtImplementationDetails.LanguageSupport* support)
 	{
 		Module1.SetModuleErrorMessage((aoj*)support, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterUninitializer(new System.EventHandler(Module1.OnAppDomainUnload));
@@ -3483,7 +3483,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
-	internal static unsafe void ReleaseAfterException(b.LanguageSupport* support, System.Exception innerException)
+	internal static unsafe void ReleaseAfterException(CrtImplementationDetails.LanguageSupport* support, System.Exception innerException)
 	{
 		try
 		{
@@ -3505,14 +3505,14 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static unsafe b.LanguageSupport* CreateLanguageSupportHandle(b.LanguageSupport* support)
+	internal static unsafe CrtImplementationDetails.LanguageSupport* CreateLanguageSupportHandle(CrtImplementationDetails.LanguageSupport* support)
 	{
 		Module1.CreateModuleErrorHandle((aoj*)support);
 		return support;
 	}
 
 	[SecurityCritical]
-	internal static unsafe void DestroyLanguageSupportHandle(b.LanguageSupport* support)
+	internal static unsafe void DestroyLanguageSupportHandle(CrtImplementationDetails.LanguageSupport* support)
 	{
 		Module1.FreeModuleErrorHandle((aoj*)support);
 	}
@@ -3526,7 +3526,7 @@ internal partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static unsafe void LoadModuleSafely(b.LanguageSupport* support)
+	internal static unsafe void LoadModuleSafely(CrtImplementationDetails.LanguageSupport* support)
 	{
 		bool referenceTaken = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
@@ -3776,7 +3776,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>

@@ -1160,7 +1160,7 @@ namespace vc.cppcli.attributes.u
     }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     [Serializable]
     internal class Exception : System.Exception
@@ -1186,7 +1186,7 @@ namespace b
     }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     [Serializable]
     internal class ModuleLoadException : System.Exception

@@ -79,7 +79,7 @@ namespace PointCloudAccessAPI.Tests
             Module1.perProcessInitializers[0] = Module1.ThrowAllocationOverflow;
             try
             {
-                b.ModuleLoadException failure = Assert.Throws<b.ModuleLoadException>(() => Module1.StartModule());
+                CrtImplementationDetails.ModuleLoadException failure = Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Module1.StartModule());
                 Assert.Equal("The C++ module failed to load while attempting to initialize the default appdomain.\n", failure.Message);
                 Assert.IsType<OverflowException>(failure.InnerException);
                 Assert.Equal(0, Module1.moduleRefCount);
@@ -101,12 +101,12 @@ namespace PointCloudAccessAPI.Tests
             Module1._initatexit_app_domain();
             AddAppDomainExitEntry(&ThrowFromExitList);
             Module1.moduleRefCount = 1;
-            b.LanguageSupport* support = stackalloc b.LanguageSupport[1];
+            CrtImplementationDetails.LanguageSupport* support = stackalloc CrtImplementationDetails.LanguageSupport[1];
             Module1.CreateLanguageSupportHandle(support);
             System.Exception primary = new System.Exception("load failed");
             try
             {
-                b.ModuleLoadExceptionHandlerException failure = Assert.Throws<b.ModuleLoadExceptionHandlerException>(() => Module1.ReleaseAfterException(support, primary));
+                CrtImplementationDetails.ModuleLoadExceptionHandlerException failure = Assert.Throws<CrtImplementationDetails.ModuleLoadExceptionHandlerException>(() => Module1.ReleaseAfterException(support, primary));
                 Assert.Same(primary, failure.InnerException);
                 Assert.Equal("exit entry failed", failure.NestedException.Message);
                 Assert.Equal(0, Module1.moduleRefCount);
