@@ -22,7 +22,7 @@ namespace PointCloudAccessAPI.Example
             PointCloudFilter* filter = (PointCloudFilter*)Module1.CreateObject();
             PointCloudFilterProxy borrowed = new PointCloudFilterProxy(filter, false);
             Console.WriteLine("borrowed filter valid: " + borrowed.IsValidObject);
-            akk iteratorSlot;
+            PointIteratorOwner iteratorSlot;
             *(void**)&iteratorSlot = Module1.CreateObject();
             PointIteratorProxy owned = null;
             Module1.ConvertPointIteratorToManaged(&iteratorSlot, ref owned);
@@ -51,7 +51,7 @@ namespace PointCloudAccessAPI.Example
             IPointCloudAccess* nativeAccess = null;
             Module1.ConvertCloudAccessRefToNative(ref access, &nativeAccess, null, default);
             IPointCloudAccessBase accessBack = null;
-            Module1.ConvertCloudAccessToManaged((akh*)&nativeAccess, ref accessBack);
+            Module1.ConvertCloudAccessToManaged((PointCloudAccessOwner*)&nativeAccess, ref accessBack);
             Console.WriteLine("own access there and back is the same object: " + ReferenceEquals(access, accessBack));
 
             Module1.ReleaseRawPointer(filter);

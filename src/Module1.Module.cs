@@ -66,7 +66,7 @@ internal partial class Module1
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe akn* AssignOwner(akn* p0, akn* p1);
+	internal static extern unsafe Owner* AssignOwner(Owner* p0, Owner* p1);
 
 	[FixedAddressValueType]
 	internal static int moduleRefCount;
@@ -438,7 +438,7 @@ internal partial class Module1
 	/// A filter owner slot gives an owned proxy; the slot is emptied, so the filter is released
 	/// once, by the proxy.
 	/// </summary>
-	internal static unsafe void ConvertNativeFilterToManaged(akj* nativeObj, ref PointCloudFilterProxy managedObj)
+	internal static unsafe void ConvertNativeFilterToManaged(PointCloudFilterOwner* nativeObj, ref PointCloudFilterProxy managedObj)
 	{
 		PointCloudFilter* filter = Module1.TakeFilterPointer(nativeObj);
 		managedObj = ((filter == null) ? null : (PointCloudFilterProxy)Module1.PointCloudFilterProxy_PointCloudFilter_Creator(filter, true));
@@ -454,16 +454,16 @@ internal partial class Module1
 			managedObj = null;
 			return;
 		}
-		aki copy;
+		OutlineOwner copy;
 		Module1.CopyOutline(nativeObj, &copy);
 		managedObj = new OutlineProxy(Module1.TakeOutlinePointer(&copy));
 	}
 
-	internal static unsafe void ConvertStringValueToManaged(aks* nativeObj, ref IList<string> managedObj, _api_proxytype_tag_arr tag)
+	internal static unsafe void ConvertStringValueToManaged(StringArray* nativeObj, ref IList<string> managedObj, _api_proxytype_tag_arr tag)
 	{
 		List<string> strings = new List<string>();
-		std70.alz iterator;
-		std70.alz end;
+		std70.StringArrayIterator iterator;
+		std70.StringArrayIterator end;
 		Module1.GetArrayIteratorStart(nativeObj, &iterator);
 		Module1.InitStringIterator(&end, ((AString**)nativeObj)[1]);
 		for (; !Module1.AreIteratorsEqual(&iterator, &end); Module1.AdvanceStringIterator(&iterator))
@@ -479,7 +479,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe InterfaceBridge* CreateInterfaceBridge(object managedObj)
 	{
-		akq handle;
+		GcHandleBox handle;
 		Module1.InitGcHandle(&handle, managedObj);
 		return Module1.AssignInterfaceBridge((InterfaceBridge*)Module1.CreateObject(), &handle);
 	}
@@ -494,7 +494,7 @@ internal partial class Module1
 		{
 			return null;
 		}
-		akq handle;
+		GcHandleBox handle;
 		Module1.GetInterfaceBridgeHandle(bridge, &handle);
 		return Module1.GetGcHandleTarget(&handle);
 	}
@@ -545,14 +545,14 @@ internal partial class Module1
 	/// The owner form: the slot takes the object, a wrapper that owned it hands its ownership
 	/// over, and the managed source is emptied as a moved-from owner is.
 	/// </summary>
-	internal static unsafe void ConvertManagedCloudAccessToNative(ref IPointCloudAccessBase managedObj, akh* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner tag)
+	internal static unsafe void ConvertManagedCloudAccessToNative(ref IPointCloudAccessBase managedObj, PointCloudAccessOwner* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner tag)
 	{
 		Module1.ConvertManagedCloudAccessPointerToNative(managedObj, (IPointCloudAccess**)nativeObj, convParam);
 		(managedObj as IPointCloudAccessNativeWrapper)?.releaseOwnership();
 		managedObj = null;
 	}
 
-	internal static unsafe void ConvertManagedEngineToNative(ref IPointCloudEngineBase managedObj, akr* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner tag)
+	internal static unsafe void ConvertManagedEngineToNative(ref IPointCloudEngineBase managedObj, PointCloudEngineOwner* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner tag)
 	{
 		Module1.ConvertManagedEnginePointerToNative(managedObj, (IPointCloudEngine**)nativeObj, convParam);
 		(managedObj as IPointCloudEngineNativeWrapper)?.releaseOwnership();

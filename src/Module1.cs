@@ -403,7 +403,7 @@ internal partial class Module1
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe aki* CopyOutline(Outline* p0, aki* p1);
+	internal static extern unsafe OutlineOwner* CopyOutline(Outline* p0, OutlineOwner* p1);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -492,7 +492,7 @@ internal partial class Module1
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe akj* GetFilterOutput(PointCloudFilter* p0, akj* p1);
+	internal static extern unsafe PointCloudFilterOwner* GetFilterOutput(PointCloudFilter* p0, PointCloudFilterOwner* p1);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -513,11 +513,11 @@ internal partial class Module1
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe aks* InitStringArray(aks* p0);
+	internal static extern unsafe StringArray* InitStringArray(StringArray* p0);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void SetPointCloudString(AString* p0, akr* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal static extern unsafe void SetPointCloudString(AString* p0, PointCloudEngineOwner* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -525,7 +525,7 @@ internal partial class Module1
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe akh* GetEngineValue(IPointCloudEngine* p0, akh* p1, AString* p2);
+	internal static extern unsafe PointCloudAccessOwner* GetEngineValue(IPointCloudEngine* p0, PointCloudAccessOwner* p1, AString* p2);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -601,7 +601,7 @@ internal partial class Module1
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe AddInDataScope* InitAddInDataScope(AddInDataScope* p0, akq* p1);
+	internal static extern unsafe AddInDataScope* InitAddInDataScope(AddInDataScope* p0, GcHandleBox* p1);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -625,11 +625,11 @@ internal partial class Module1
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe InterfaceBridge* AssignInterfaceBridge(InterfaceBridge* p0, akq* p1);
+	internal static extern unsafe InterfaceBridge* AssignInterfaceBridge(InterfaceBridge* p0, GcHandleBox* p1);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe akk* GetPointCollectionIterator(PointCollection* p0, akk* p1);
+	internal static extern unsafe PointIteratorOwner* GetPointCollectionIterator(PointCollection* p0, PointIteratorOwner* p1);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -708,7 +708,7 @@ internal partial class Module1
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe akq* GetInterfaceBridgeHandle(InterfaceBridge* p0, akq* p1);
+	internal static extern unsafe GcHandleBox* GetInterfaceBridgeHandle(InterfaceBridge* p0, GcHandleBox* p1);
 
 	[DllImport(NativeModule, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2058,7 +2058,7 @@ internal partial class Module1
 		managedObj = new ElementIdProxy(*nativeObj);
 	}
 
-	internal static unsafe void ConvertCloudAccessToManaged(akh* nativeObj, ref IPointCloudAccessBase managedObj)
+	internal static unsafe void ConvertCloudAccessToManaged(PointCloudAccessOwner* nativeObj, ref IPointCloudAccessBase managedObj)
 	{
 		Module1.ConvertCloudAccessToManaged(*(IPointCloudAccess**)nativeObj, ref managedObj);
 	}
@@ -2114,7 +2114,7 @@ internal partial class Module1
 	/// with owned = true, so the iterator is released exactly once. A null slot yields a null
 	/// proxy.
 	/// </summary>
-	internal static unsafe void ConvertPointIteratorToManaged(akk* nativeObj, ref PointIteratorProxy managedObj)
+	internal static unsafe void ConvertPointIteratorToManaged(PointIteratorOwner* nativeObj, ref PointIteratorProxy managedObj)
 	{
 		PointIterator* iterator = *(PointIterator**)nativeObj;
 		if (iterator == null)
@@ -2192,7 +2192,7 @@ internal partial class Module1
 		return constructor;
 	}
 
-	internal static unsafe akh* InitCloudAccessPointer(akh* pointer)
+	internal static unsafe PointCloudAccessOwner* InitCloudAccessPointer(PointCloudAccessOwner* pointer)
 	{
 		*(long*)pointer = 0L;
 		return pointer;
@@ -2209,7 +2209,7 @@ internal partial class Module1
 		return constructor;
 	}
 
-	internal static unsafe akr* InitEnginePointer(akr* pointer)
+	internal static unsafe PointCloudEngineOwner* InitEnginePointer(PointCloudEngineOwner* pointer)
 	{
 		*(long*)pointer = 0L;
 		return pointer;
@@ -2232,13 +2232,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsFilterPointerNull(akj* x, void* unused)
+	internal static unsafe bool IsFilterPointerNull(PointCloudFilterOwner* x, void* unused)
 	{
 		return *(long*)x == 0L;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsIteratorPointerNull(akk* x, void* unused)
+	internal static unsafe bool IsIteratorPointerNull(PointIteratorOwner* x, void* unused)
 	{
 		return *(long*)x == 0L;
 	}
@@ -2262,7 +2262,7 @@ internal partial class Module1
 		managedObj = value;
 	}
 
-	internal static unsafe void ConvertOwnedIteratorToManaged(akk* nativeObj, ref PointIteratorProxy managedObj)
+	internal static unsafe void ConvertOwnedIteratorToManaged(PointIteratorOwner* nativeObj, ref PointIteratorProxy managedObj)
 	{
 		if (*(long*)nativeObj == 0L)
 		{
@@ -2362,12 +2362,12 @@ internal partial class Module1
 		managedObj = (PointCloudColorEncodingProxy)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void ConvertCloudAccessToNative(ref IPointCloudAccessBase managedObj, akh* nativeObj, ManagedProxyToNativeParameter convParam)
+	internal static unsafe void ConvertCloudAccessToNative(ref IPointCloudAccessBase managedObj, PointCloudAccessOwner* nativeObj, ManagedProxyToNativeParameter convParam)
 	{
 		Module1.ConvertManagedCloudAccessToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_owner));
 	}
 
-	internal static unsafe void ConvertOwnedCloudAccessToManaged(akh* nativeObj, ref IPointCloudAccessBase managedObj)
+	internal static unsafe void ConvertOwnedCloudAccessToManaged(PointCloudAccessOwner* nativeObj, ref IPointCloudAccessBase managedObj)
 	{
 		IPointCloudAccess* access = *(IPointCloudAccess**)nativeObj;
 		if (access == null)
@@ -2380,7 +2380,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConvertEngineToNative(ref IPointCloudEngineBase managedObj, akr* nativeObj, ManagedProxyToNativeParameter convParam)
+	internal static unsafe void ConvertEngineToNative(ref IPointCloudEngineBase managedObj, PointCloudEngineOwner* nativeObj, ManagedProxyToNativeParameter convParam)
 	{
 		Module1.ConvertManagedEngineToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_owner));
 	}
@@ -2390,12 +2390,12 @@ internal partial class Module1
 		*nativeObj = managedObj;
 	}
 
-	internal static unsafe void ConvertStringListToManaged(aks* nativeObj, ref IList<string> managedObj)
+	internal static unsafe void ConvertStringListToManaged(StringArray* nativeObj, ref IList<string> managedObj)
 	{
 		Module1.ConvertStringValueToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
 	}
 
-	internal static unsafe void ConvertOwnedFilterToManaged(akj* nativeObj, ref PointCloudFilterProxy managedObj)
+	internal static unsafe void ConvertOwnedFilterToManaged(PointCloudFilterOwner* nativeObj, ref PointCloudFilterProxy managedObj)
 	{
 		if (*(long*)nativeObj == 0L)
 		{
@@ -2444,19 +2444,19 @@ internal partial class Module1
 	/// Take: returns the pointer and nulls the slot, so ownership leaves the holder. Get (below)
 	/// only reads it.
 	/// </summary>
-	internal static unsafe PointCloudFilter* TakeFilterPointer(akj* pointer)
+	internal static unsafe PointCloudFilter* TakeFilterPointer(PointCloudFilterOwner* pointer)
 	{
 		PointCloudFilter* filter = *(PointCloudFilter**)pointer;
 		*(PointCloudFilter**)pointer = null;
 		return filter;
 	}
 
-	internal static unsafe PointCloudFilter* GetFilterPointer(akj* pointer)
+	internal static unsafe PointCloudFilter* GetFilterPointer(PointCloudFilterOwner* pointer)
 	{
 		return *(PointCloudFilter**)pointer;
 	}
 
-	internal static unsafe Outline* TakeOutlinePointer(aki* pointer)
+	internal static unsafe Outline* TakeOutlinePointer(OutlineOwner* pointer)
 	{
 		Outline* outline = *(Outline**)pointer;
 		*(Outline**)pointer = null;
@@ -2467,7 +2467,7 @@ internal partial class Module1
 	/// Releases the held pointer, then nulls the slot so the holder does not release it a second
 	/// time.
 	/// </summary>
-	internal static unsafe void ReleaseOutlinePointer(aki* pointer)
+	internal static unsafe void ReleaseOutlinePointer(OutlineOwner* pointer)
 	{
 		Module1.ReleaseRawPointer(*(void**)pointer);
 		*(void**)pointer = null;
@@ -2480,7 +2480,7 @@ internal partial class Module1
 		return box;
 	}
 
-	internal static unsafe IPointCloudAccess* GetCloudAccessPointer(akh* pointer)
+	internal static unsafe IPointCloudAccess* GetCloudAccessPointer(PointCloudAccessOwner* pointer)
 	{
 		return *(IPointCloudAccess**)pointer;
 	}
@@ -2488,7 +2488,7 @@ internal partial class Module1
 	/// <summary>
 	/// A move construct: the other holder is emptied so that only this one owns the access pointer.
 	/// </summary>
-	internal static unsafe akh* InitCloudAccessPointer(akh* pointer, akh* other)
+	internal static unsafe PointCloudAccessOwner* InitCloudAccessPointer(PointCloudAccessOwner* pointer, PointCloudAccessOwner* other)
 	{
 		IPointCloudAccess* access = *(IPointCloudAccess**)other;
 		*(IPointCloudAccess**)other = null;
@@ -2496,20 +2496,20 @@ internal partial class Module1
 		return pointer;
 	}
 
-	internal static unsafe PointIterator* TakePointIteratorPointer(akk* pointer)
+	internal static unsafe PointIterator* TakePointIteratorPointer(PointIteratorOwner* pointer)
 	{
 		PointIterator* iterator = *(PointIterator**)pointer;
 		*(PointIterator**)pointer = null;
 		return iterator;
 	}
 
-	internal static unsafe PointIterator* GetPointIteratorPointer(akk* pointer)
+	internal static unsafe PointIterator* GetPointIteratorPointer(PointIteratorOwner* pointer)
 	{
 		return *(PointIterator**)pointer;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe object GetGcHandleTarget(akq* box)
+	internal static unsafe object GetGcHandleTarget(GcHandleBox* box)
 	{
 		IntPtr value = new IntPtr(*(long*)box);
 		GCHandle handle = (GCHandle)value;
@@ -2518,7 +2518,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeGcHandle(akq* box)
+	internal static unsafe void FreeGcHandle(GcHandleBox* box)
 	{
 		IntPtr value = new IntPtr(*(long*)box);
 		GCHandle handle = (GCHandle)value;
@@ -2527,7 +2527,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe akq* InitGcHandle(akq* box, akq* other)
+	internal static unsafe GcHandleBox* InitGcHandle(GcHandleBox* box, GcHandleBox* other)
 	{
 		IntPtr value = new IntPtr(*(long*)other);
 		GCHandle source = (GCHandle)value;
@@ -2536,14 +2536,14 @@ internal partial class Module1
 		return box;
 	}
 
-	internal static unsafe akq* InitGcHandle(akq* box, object target)
+	internal static unsafe GcHandleBox* InitGcHandle(GcHandleBox* box, object target)
 	{
 		IntPtr handle = (IntPtr)GCHandle.Alloc(target);
 		*(void**)box = handle.ToPointer();
 		return box;
 	}
 
-	internal static unsafe akn* ConstructOwnerCopy(akn* owner, akn* other)
+	internal static unsafe Owner* ConstructOwnerCopy(Owner* owner, Owner* other)
 	{
 		*(long*)owner = 0L;
 		Module1.AssignOwner(owner, other);
@@ -2560,7 +2560,7 @@ internal partial class Module1
 		managedObj = *nativeObj;
 	}
 
-	internal static unsafe void ConvertOwnedIteratorToManaged(akk* nativeObj, ref PointIteratorProxy managedObj, _api_proxytype_tag_owner tag)
+	internal static unsafe void ConvertOwnedIteratorToManaged(PointIteratorOwner* nativeObj, ref PointIteratorProxy managedObj, _api_proxytype_tag_owner tag)
 	{
 		if (*(long*)nativeObj == 0L)
 		{
@@ -2662,7 +2662,7 @@ internal partial class Module1
 		managedObj = (PointCloudColorEncodingProxy)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void ConvertOwnedCloudAccessToManaged(akh* nativeObj, ref IPointCloudAccessBase managedObj, _api_proxytype_tag_owner tag)
+	internal static unsafe void ConvertOwnedCloudAccessToManaged(PointCloudAccessOwner* nativeObj, ref IPointCloudAccessBase managedObj, _api_proxytype_tag_owner tag)
 	{
 		IPointCloudAccess* access = *(IPointCloudAccess**)nativeObj;
 		if (access == null)
@@ -2680,7 +2680,7 @@ internal partial class Module1
 		*nativeObj = managedObj;
 	}
 
-	internal static unsafe void ConvertOwnedFilterToManaged(akj* nativeObj, ref PointCloudFilterProxy managedObj, _api_proxytype_tag_owner tag)
+	internal static unsafe void ConvertOwnedFilterToManaged(PointCloudFilterOwner* nativeObj, ref PointCloudFilterProxy managedObj, _api_proxytype_tag_owner tag)
 	{
 		if (*(long*)nativeObj == 0L)
 		{
@@ -2817,14 +2817,14 @@ internal partial class Module1
 		return proxy;
 	}
 
-	internal static unsafe IPointCloudAccess* TakeCloudAccessPointer(akh* pointer)
+	internal static unsafe IPointCloudAccess* TakeCloudAccessPointer(PointCloudAccessOwner* pointer)
 	{
 		IPointCloudAccess* access = *(IPointCloudAccess**)pointer;
 		*(IPointCloudAccess**)pointer = null;
 		return access;
 	}
 
-	internal static unsafe void ConvertIteratorToManaged(akk* nativeObj, ref PointIteratorProxy managedObj, _api_proxytype_tag_refclass tag)
+	internal static unsafe void ConvertIteratorToManaged(PointIteratorOwner* nativeObj, ref PointIteratorProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		Module1.ConvertPointIteratorToManaged(nativeObj, ref managedObj);
 	}
@@ -2835,12 +2835,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsCloudAccessPointerNull(akh* x, void* unused)
+	internal static unsafe bool IsCloudAccessPointerNull(PointCloudAccessOwner* x, void* unused)
 	{
 		return *(long*)x == 0L;
 	}
 
-	internal static unsafe void ConvertCloudAccessToManaged(akh* nativeObj, ref IPointCloudAccessBase managedObj, _api_proxytype_tag_interface tag)
+	internal static unsafe void ConvertCloudAccessToManaged(PointCloudAccessOwner* nativeObj, ref IPointCloudAccessBase managedObj, _api_proxytype_tag_interface tag)
 	{
 		Module1.ConvertCloudAccessToManaged(*(IPointCloudAccess**)nativeObj, ref managedObj);
 	}
@@ -2850,7 +2850,7 @@ internal partial class Module1
 		Module1.ConvertManagedEnginePointerToNative(managedObj, nativeObj, convParam);
 	}
 
-	internal static unsafe void ConvertFilterToManaged(akj* nativeObj, ref PointCloudFilterProxy managedObj, _api_proxytype_tag_refclass tag)
+	internal static unsafe void ConvertFilterToManaged(PointCloudFilterOwner* nativeObj, ref PointCloudFilterProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		Module1.ConvertNativeFilterToManaged(nativeObj, ref managedObj);
 	}
@@ -2868,7 +2868,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool AreIteratorsEqual(std70.alz* iterator, std70.alz* _Right)
+	internal static unsafe bool AreIteratorsEqual(std70.StringArrayIterator* iterator, std70.StringArrayIterator* _Right)
 	{
 		return *(long*)iterator == *(long*)_Right;
 	}
@@ -2876,13 +2876,13 @@ internal partial class Module1
 	/// <summary>
 	/// Steps by one 8-byte pointer slot.
 	/// </summary>
-	internal static unsafe std70.alz* AdvanceStringIterator(std70.alz* iterator)
+	internal static unsafe std70.StringArrayIterator* AdvanceStringIterator(std70.StringArrayIterator* iterator)
 	{
 		*(long*)iterator = *(long*)iterator + 8L;
 		return iterator;
 	}
 
-	internal static unsafe AString* GetIteratorString(std70.alz* iterator)
+	internal static unsafe AString* GetIteratorString(std70.StringArrayIterator* iterator)
 	{
 		return *(AString**)iterator;
 	}
@@ -2890,13 +2890,13 @@ internal partial class Module1
 	/// <summary>
 	/// The iterator receives a duplicate of the string that the array's first field points to.
 	/// </summary>
-	internal static unsafe std70.alz* GetArrayIteratorAt(aks* array, std70.alz* iterator)
+	internal static unsafe std70.StringArrayIterator* GetArrayIteratorAt(StringArray* array, std70.StringArrayIterator* iterator)
 	{
 		*(void**)iterator = Module1.DuplicateCString(*(sbyte**)array);
 		return iterator;
 	}
 
-	internal static unsafe std70.alz* GetArrayIteratorStart(aks* array, std70.alz* iterator)
+	internal static unsafe std70.StringArrayIterator* GetArrayIteratorStart(StringArray* array, std70.StringArrayIterator* iterator)
 	{
 		*(long*)iterator = *(long*)array;
 		return iterator;
@@ -2951,7 +2951,7 @@ internal partial class Module1
 		return (byte)result != 0;
 	}
 
-	internal static unsafe std70.alz* InitStringIterator(std70.alz* iterator, AString* _Ptr)
+	internal static unsafe std70.StringArrayIterator* InitStringIterator(std70.StringArrayIterator* iterator, AString* _Ptr)
 	{
 		*(AString**)iterator = _Ptr;
 		return iterator;
@@ -3416,7 +3416,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe void OnDefaultAppDomainLoadFailed(CrtImplementationDetails.LanguageSupport* support)
 	{
-		Module1.SetModuleErrorMessage((aoj*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		Module1.SetModuleErrorMessage((ModuleErrorMessage*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		Module1.InitializeDefaultAppDomain();
 	}
 
@@ -3428,7 +3428,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void OnUnloadRegistrationFailed(CrtImplementationDetails.LanguageSupport* support)
 	{
-		Module1.SetModuleErrorMessage((aoj*)support, "The C++ module failed to load during registration for the unload events.\n");
+		Module1.SetModuleErrorMessage((ModuleErrorMessage*)support, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterUninitializer(new System.EventHandler(Module1.OnAppDomainUnload));
 	}
 
@@ -3507,14 +3507,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe CrtImplementationDetails.LanguageSupport* CreateLanguageSupportHandle(CrtImplementationDetails.LanguageSupport* support)
 	{
-		Module1.CreateModuleErrorHandle((aoj*)support);
+		Module1.CreateModuleErrorHandle((ModuleErrorMessage*)support);
 		return support;
 	}
 
 	[SecurityCritical]
 	internal static unsafe void DestroyLanguageSupportHandle(CrtImplementationDetails.LanguageSupport* support)
 	{
-		Module1.FreeModuleErrorHandle((aoj*)support);
+		Module1.FreeModuleErrorHandle((ModuleErrorMessage*)support);
 	}
 
 	/// <summary>
@@ -3532,7 +3532,7 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			Module1.SetModuleErrorMessage((aoj*)support, "The C++ module failed to load.\n");
+			Module1.SetModuleErrorMessage((ModuleErrorMessage*)support, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -3550,7 +3550,7 @@ internal partial class Module1
 			{
 				Module1.ReleaseAfterException(support, exception);
 			}
-			Module1.ThrowModuleLoadException(Module1.GetModuleErrorMessage((aoj*)support), exception);
+			Module1.ThrowModuleLoadException(Module1.GetModuleErrorMessage((ModuleErrorMessage*)support), exception);
 		}
 		catch
 		{
@@ -3558,12 +3558,12 @@ internal partial class Module1
 			{
 				Module1.ReleaseAfterException(support, null);
 			}
-			Module1.ThrowModuleLoadException(Module1.GetModuleErrorMessage((aoj*)support), (System.Exception)null);
+			Module1.ThrowModuleLoadException(Module1.GetModuleErrorMessage((ModuleErrorMessage*)support), (System.Exception)null);
 		}
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe string GetModuleErrorMessage(aoj* error)
+	internal static unsafe string GetModuleErrorMessage(ModuleErrorMessage* error)
 	{
 		IntPtr value = new IntPtr(*(long*)error);
 		GCHandle handle = (GCHandle)value;
@@ -3572,7 +3572,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe aoj* SetModuleErrorMessage(aoj* error, string message)
+	internal static unsafe ModuleErrorMessage* SetModuleErrorMessage(ModuleErrorMessage* error, string message)
 	{
 		IntPtr value = new IntPtr(*(long*)error);
 		GCHandle handle = (GCHandle)value;
@@ -3582,7 +3582,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeModuleErrorHandle(aoj* error)
+	internal static unsafe void FreeModuleErrorHandle(ModuleErrorMessage* error)
 	{
 		IntPtr value = new IntPtr(*(long*)error);
 		GCHandle handle = (GCHandle)value;
@@ -3596,7 +3596,7 @@ internal partial class Module1
 	/// </summary>
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe aoj* CreateModuleErrorHandle(aoj* error)
+	internal static unsafe ModuleErrorMessage* CreateModuleErrorHandle(ModuleErrorMessage* error)
 	{
 		IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
 		*(void**)error = handle.ToPointer();

@@ -366,7 +366,7 @@ internal struct NativeBox8Value
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct akq
+internal struct GcHandleBox
 {
     private long m_value;
 }
@@ -376,7 +376,7 @@ internal struct akq
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct aoj
+internal struct ModuleErrorMessage
 {
     private long m_value;
 }
@@ -386,7 +386,7 @@ internal struct aoj
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct akh
+internal struct PointCloudAccessOwner
 {
     private long m_value;
 }
@@ -396,7 +396,7 @@ internal struct akh
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct aki
+internal struct OutlineOwner
 {
     private long m_value;
 }
@@ -406,7 +406,7 @@ internal struct aki
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct akj
+internal struct PointCloudFilterOwner
 {
     private long m_value;
 }
@@ -416,7 +416,7 @@ internal struct akj
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct akk
+internal struct PointIteratorOwner
 {
     private long m_value;
 }
@@ -426,7 +426,7 @@ internal struct akk
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct akn
+internal struct Owner
 {
     private long m_value;
 }
@@ -436,7 +436,7 @@ internal struct akn
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct akr
+internal struct PointCloudEngineOwner
 {
     private long m_value;
 }
@@ -446,7 +446,7 @@ internal struct akr
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 [NativeCppClass]
-internal struct aks
+internal struct StringArray
 {
     private long m_value;
 }

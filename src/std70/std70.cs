@@ -8,7 +8,7 @@ namespace std70
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
-    internal struct alz
+    internal struct StringArrayIterator
     {
         private long m_value;
     }

@@ -92,7 +92,7 @@ namespace PointCloudAccessAPI.Tests
             AString* strings = stackalloc AString[2];
             Module1.InitStringFromManaged(&strings[0], "erste");
             Module1.InitStringFromManaged(&strings[1], "zweite");
-            aks array;
+            StringArray array;
             ((AString**)&array)[0] = strings;
             ((AString**)&array)[1] = strings + 2;
             IList<string> list = null;
@@ -133,7 +133,7 @@ namespace PointCloudAccessAPI.Tests
         {
             void* obj = Host.CreateObject();
             ProxyLink* watch = Host.Watch(obj);
-            akj slot;
+            PointCloudFilterOwner slot;
             *(void**)&slot = obj;
             PointCloudFilterProxy owner = null;
             Module1.ConvertOwnedFilterToManaged(&slot, ref owner);
@@ -146,7 +146,7 @@ namespace PointCloudAccessAPI.Tests
             Assert.False(Host.IsAlive(watch));
             Host.Unwatch(watch);
 
-            akk iteratorSlot;
+            PointIteratorOwner iteratorSlot;
             *(void**)&iteratorSlot = Host.CreateObject();
             PointIteratorProxy iterator = null;
             Module1.ConvertOwnedIteratorToManaged(&iteratorSlot, ref iterator);

@@ -78,7 +78,7 @@ namespace PointCloudAccessAPI.Tests
             Module1.DestroyUnmanagedBox(&copy);
 
             object target = new object();
-            akq handle, other;
+            GcHandleBox handle, other;
             Module1.InitGcHandle(&handle, target);
             Module1.InitGcHandle(&other, &handle);
             Module1.FreeGcHandle(&handle);
@@ -86,7 +86,7 @@ namespace PointCloudAccessAPI.Tests
             Assert.Same(target, Module1.GetGcHandleTarget(&other));
             Module1.FreeGcHandle(&other);
 
-            aoj error;
+            ModuleErrorMessage error;
             Module1.CreateModuleErrorHandle(&error);
             Assert.Null(Module1.GetModuleErrorMessage(&error));
             Module1.SetModuleErrorMessage(&error, "failed");

@@ -26,7 +26,7 @@ namespace PointCloudAccessAPI.Tests
             IPointCloudAccess* native = null;
             Module1.ConvertCloudAccessRefToNative(ref access, &native, null, default);
             IPointCloudAccessBase back = null;
-            Module1.ConvertCloudAccessToManaged((akh*)&native, ref back);
+            Module1.ConvertCloudAccessToManaged((PointCloudAccessOwner*)&native, ref back);
             Assert.Same(access, back);
 
             IPointSetIteratorBase iterator = new OwnIterator();
@@ -47,7 +47,7 @@ namespace PointCloudAccessAPI.Tests
         {
             IPointCloudAccess* access = (IPointCloudAccess*)Host.CreateObject();
             IPointCloudAccessBase wrapper = null;
-            Module1.ConvertCloudAccessToManaged((akh*)&access, ref wrapper);
+            Module1.ConvertCloudAccessToManaged((PointCloudAccessOwner*)&access, ref wrapper);
             Assert.IsType<IPointCloudAccessNativeWrapper>(wrapper);
             IPointCloudAccess* again = null;
             Module1.ConvertCloudAccessRefToNative(ref wrapper, &again, null, default);
@@ -81,7 +81,7 @@ namespace PointCloudAccessAPI.Tests
             ProxyLink* watch = Host.Watch(obj);
             IPointCloudAccessBase owned = new IPointCloudAccessNativeWrapper((IPointCloudAccess*)obj, true);
             IPointCloudAccessNativeWrapper wrapper = (IPointCloudAccessNativeWrapper)owned;
-            akh slot;
+            PointCloudAccessOwner slot;
             Module1.ConvertCloudAccessToNative(ref owned, &slot, null);
             Assert.Null(owned);
             Assert.True(Module1.GetCloudAccessPointer(&slot) == (IPointCloudAccess*)obj);
@@ -92,7 +92,7 @@ namespace PointCloudAccessAPI.Tests
 
             IPointCloudEngineBase engine = new OwnEngine();
             IPointCloudEngineBase source = engine;
-            akr engineSlot;
+            PointCloudEngineOwner engineSlot;
             Module1.ConvertEngineToNative(ref source, &engineSlot, null);
             Assert.Null(source);
             Assert.Same(engine, Module1.GetInterfaceBridgeTarget(*(void**)&engineSlot));
@@ -112,7 +112,7 @@ namespace PointCloudAccessAPI.Tests
             Assert.Equal("engine", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertManagedEnginePointerToNative(null, null, disallowNull)).ParamName);
 
             IPointCloudAccessBase back = new OwnAccess();
-            Module1.ConvertOwnedCloudAccessToManaged((akh*)&native, ref back);
+            Module1.ConvertOwnedCloudAccessToManaged((PointCloudAccessOwner*)&native, ref back);
             Assert.Null(back);
             IPointSetIteratorBase iterator = new OwnIterator();
             Module1.ConvertSetIteratorToManaged(null, ref iterator);
