@@ -799,7 +799,7 @@ internal partial class Module1
 	/// whether the 8-byte proxy block itself is also freed. The pointer is returned either way, so
 	/// the caller must not use it after a delete with bit 0 set.
 	/// </summary>
-	internal static unsafe void* DeleteProxyDr(NativePointCloudFilter* proxy, uint flags)
+	internal static unsafe void* DeleteFilterProxy(NativePointCloudFilter* proxy, uint flags)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 		if ((flags & 1U) != 0U)
@@ -809,7 +809,7 @@ internal partial class Module1
 		return (void*)proxy;
 	}
 
-	internal static unsafe void* DeleteProxyDq(NativePointCloudEngine* proxy, uint flags)
+	internal static unsafe void* DeleteEngineProxy(NativePointCloudEngine* proxy, uint flags)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 		if ((flags & 1U) != 0U)
@@ -819,7 +819,7 @@ internal partial class Module1
 		return (void*)proxy;
 	}
 
-	internal static unsafe void* DeleteProxyDp(NativePointCloudAccess* proxy, uint flags)
+	internal static unsafe void* DeleteCloudAccessProxy(NativePointCloudAccess* proxy, uint flags)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 		if ((flags & 1U) != 0U)
@@ -829,7 +829,7 @@ internal partial class Module1
 		return (void*)proxy;
 	}
 
-	internal static unsafe void* DeleteProxyDn(NativePointSetIterator* proxy, uint flags)
+	internal static unsafe void* DeleteSetIteratorProxy(NativePointSetIterator* proxy, uint flags)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 		if ((flags & 1U) != 0U)
@@ -839,7 +839,7 @@ internal partial class Module1
 		return (void*)proxy;
 	}
 
-	internal static unsafe void* DeleteProxyDm(NativePointCollection* proxy, uint flags)
+	internal static unsafe void* DeleteCollectionProxy(NativePointCollection* proxy, uint flags)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 		if ((flags & 1U) != 0U)
@@ -849,7 +849,7 @@ internal partial class Module1
 		return (void*)proxy;
 	}
 
-	internal static unsafe void* DeleteProxyDl(NativePointIterator* proxy, uint flags)
+	internal static unsafe void* DeleteIteratorProxy(NativePointIterator* proxy, uint flags)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 		if ((flags & 1U) != 0U)
@@ -863,32 +863,32 @@ internal partial class Module1
 	/// Releases only the link to the referenced native object. The proxy's own storage stays with
 	/// the caller.
 	/// </summary>
-	internal static unsafe void ReleaseProxyDr(NativePointCloudFilter* proxy)
+	internal static unsafe void ReleaseFilterProxy(NativePointCloudFilter* proxy)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 	}
 
-	internal static unsafe void ReleaseProxyDq(NativePointCloudEngine* proxy)
+	internal static unsafe void ReleaseEngineProxy(NativePointCloudEngine* proxy)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 	}
 
-	internal static unsafe void ReleaseProxyDp(NativePointCloudAccess* proxy)
+	internal static unsafe void ReleaseCloudAccessProxy(NativePointCloudAccess* proxy)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 	}
 
-	internal static unsafe void ReleaseProxyDn(NativePointSetIterator* proxy)
+	internal static unsafe void ReleaseSetIteratorProxy(NativePointSetIterator* proxy)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 	}
 
-	internal static unsafe void ReleaseProxyDm(NativePointCollection* proxy)
+	internal static unsafe void ReleaseCollectionProxy(NativePointCollection* proxy)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 	}
 
-	internal static unsafe void ReleaseProxyDl(NativePointIterator* proxy)
+	internal static unsafe void ReleaseIteratorProxy(NativePointIterator* proxy)
 	{
 		Module1.ReleaseProxyLink((ProxyLink*)proxy);
 	}

@@ -123,13 +123,13 @@ namespace Autodesk.Revit
         private unsafe void deleteWeakPointer()
         {
             // The field is cleared in the finally block even if deletion throws, so a second
-            // Dispose or a later finalizer never passes the same pointer to DeleteProxyDl again.
+            // Dispose or a later finalizer never passes the same pointer to DeleteIteratorProxy again.
             try
             {
                 // A null pointer means the handle was already released; skipping the call makes
                 // repeated disposal harmless.
                 if (m_weakPtr != null)
-                    Module1.DeleteProxyDl(m_weakPtr, 1u);
+                    Module1.DeleteIteratorProxy(m_weakPtr, 1u);
             }
             finally
             {
@@ -330,7 +330,7 @@ namespace Autodesk.Revit
             try
             {
                 if (m_weakPtr != null)
-                    Module1.DeleteProxyDm(m_weakPtr, 1u);
+                    Module1.DeleteCollectionProxy(m_weakPtr, 1u);
             }
             finally
             {
@@ -494,7 +494,7 @@ namespace Autodesk.Revit
             try
             {
                 if (m_weakPtr != null)
-                    Module1.DeleteProxyDn(m_weakPtr, 1u);
+                    Module1.DeleteSetIteratorProxy(m_weakPtr, 1u);
             }
             finally
             {
@@ -637,7 +637,7 @@ namespace Autodesk.Revit
             try
             {
                 if (m_weakPtr != null)
-                    Module1.DeleteProxyDp(m_weakPtr, 1u);
+                    Module1.DeleteCloudAccessProxy(m_weakPtr, 1u);
             }
             finally
             {
@@ -780,7 +780,7 @@ namespace Autodesk.Revit
             try
             {
                 if (m_weakPtr != null)
-                    Module1.DeleteProxyDq(m_weakPtr, 1u);
+                    Module1.DeleteEngineProxy(m_weakPtr, 1u);
             }
             finally
             {
@@ -925,7 +925,7 @@ namespace Autodesk.Revit
             try
             {
                 if (m_weakPtr != null)
-                    Module1.DeleteProxyDr(m_weakPtr, 1u);
+                    Module1.DeleteFilterProxy(m_weakPtr, 1u);
             }
             finally
             {

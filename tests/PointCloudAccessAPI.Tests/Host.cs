@@ -23,6 +23,6 @@ namespace PointCloudAccessAPI.Tests
 
         internal static bool IsAlive(ProxyLink* link) => Module1.GetReferenceableClass(link) != null;
 
-        internal static void Unwatch(ProxyLink* link) => Module1.DeleteProxyDr((NativePointCloudFilter*)link, 1u);
+        internal static void Unwatch(ProxyLink* link) => Module1.DeleteFilterProxy((NativePointCloudFilter*)link, 1u);
     }
 }
