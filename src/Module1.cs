@@ -1535,16 +1535,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasValue(std.pz* pointer)
 	{
-		byte result;
-		if (*(long*)pointer == 0L)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return result != 0;
+		return *(long*)pointer != 0L;
 	}
 
 	internal static unsafe OnDetachedField.OnDetachedFieldConcept* GetValue(std.pz* pointer)
@@ -1675,7 +1666,7 @@ internal partial class Module1
 
 	internal static unsafe ulong GetMaxSize(std.cd* value)
 	{
-		return 9223372036854775807UL;
+		return long.MaxValue;
 	}
 
 	[SpecialName]
@@ -1749,7 +1740,7 @@ internal partial class Module1
 	{
 		*_Capacity = *_Capacity + 1UL;
 		ulong count = *_Capacity;
-		if (count > 9223372036854775807UL)
+		if (count > long.MaxValue)
 		{
 			Module1.ThrowAllocationOverflow();
 		}
@@ -1920,7 +1911,7 @@ internal partial class Module1
 	internal static unsafe char* AllocateWideChars(std.vd* _Al, ulong* _Count)
 	{
 		ulong count = *_Count;
-		if (count > 9223372036854775807UL)
+		if (count > long.MaxValue)
 		{
 			Module1.ThrowAllocationOverflow();
 		}
@@ -1975,7 +1966,7 @@ internal partial class Module1
 
 	internal static unsafe ulong GetVdMaxSize(std.vd* allocator)
 	{
-		return 9223372036854775807UL;
+		return long.MaxValue;
 	}
 
 	internal static unsafe void CopyChar(sbyte* _Left, sbyte* _Right)
@@ -2018,7 +2009,7 @@ internal partial class Module1
 
 	internal static unsafe char* AllocateWideCount(std.vd* allocator, ulong _Count)
 	{
-		if (_Count > 9223372036854775807UL)
+		if (_Count > long.MaxValue)
 		{
 			Module1.ThrowAllocationOverflow();
 		}
@@ -2036,7 +2027,7 @@ internal partial class Module1
 	/// </summary>
 	internal static ulong ComputeByteCount(ulong _Count)
 	{
-		if (_Count > 9223372036854775807UL)
+		if (_Count > long.MaxValue)
 		{
 			Module1.ThrowAllocationOverflow();
 		}
@@ -2939,16 +2930,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasAmbPointer(crs.ama* holder)
 	{
-		int result;
-		if (*(long*)holder == 0L)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return (byte)result != 0;
+		return *(long*)holder != 0L;
 	}
 
 	internal static unsafe std70.StringArrayIterator* InitStringIterator(std70.StringArrayIterator* iterator, AString* _Ptr)
@@ -3354,18 +3336,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldInitializeModule()
 	{
-		int result;
 		// Initialization is needed if per-process data exists and is not started, or if native
 		// data exists while native startup is still uninitialized.
-		if (Module1.HasPerProcessData() && !perProcessStarted || Module1.HasNativeData() && !nativeCodeStarted && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return (byte)result != 0;
+		return Module1.HasPerProcessData() && !perProcessStarted || Module1.HasNativeData() && !nativeCodeStarted && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -3558,7 +3531,7 @@ internal partial class Module1
 			{
 				Module1.ReleaseAfterException(support, null);
 			}
-			Module1.ThrowModuleLoadException(Module1.GetModuleErrorMessage((ModuleErrorMessage*)support), (System.Exception)null);
+			Module1.ThrowModuleLoadException(Module1.GetModuleErrorMessage((ModuleErrorMessage*)support), null);
 		}
 	}
 
@@ -3628,16 +3601,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasStoredValue()
 	{
-		int result;
-		if (Module1.GetStoredObject() == null)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return (byte)result != 0;
+		return Module1.GetStoredObject() != null;
 	}
 
 	/// <summary>

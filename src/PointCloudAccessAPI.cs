@@ -85,7 +85,7 @@ namespace Autodesk.Revit.Proxy.DB.PointClouds
         /// </summary>
         public static implicit operator XYZProxy(CloudPointProxy cp)
         {
-            return new XYZProxy((double)cp.X, (double)cp.Y, (double)cp.Z);
+            return new XYZProxy(cp.X, cp.Y, cp.Z);
         }
     }
 }
