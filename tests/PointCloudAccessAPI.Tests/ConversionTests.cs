@@ -25,7 +25,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J3_ValuesCrossTheBoundaryAndComeBack()
+        public void ValuesCrossTheBoundaryAndComeBack()
         {
             Assert.Equal("Punktwolke ä", RoundTrip("Punktwolke ä"));
 
@@ -45,7 +45,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J3_ScalarsAndEncodingsComeBackUnchanged()
+        public void ScalarsAndEncodingsComeBackUnchanged()
         {
             foreach (bool value in new[] { true, false })
             {
@@ -87,7 +87,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J3_AStringArrayBecomesAListInOrder()
+        public void AStringArrayBecomesAListInOrder()
         {
             AString* strings = stackalloc AString[2];
             Module1.InitStringFromManaged(&strings[0], "erste");
@@ -103,7 +103,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J3_ANullArgumentFollowsItsParameter()
+        public void ANullArgumentFollowsItsParameter()
         {
             PointCloudFilter* sentinel = (PointCloudFilter*)0x10;
             PointCloudFilter* filter = sentinel;
@@ -129,7 +129,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J3_AnOwnerSlotsObjectMovesToItsProxyOnce()
+        public void AnOwnerSlotsObjectMovesToItsProxyOnce()
         {
             void* obj = Host.CreateObject();
             ProxyLink* watch = Host.Watch(obj);
@@ -156,7 +156,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J3_AFilterPointerIsBorrowed()
+        public void AFilterPointerIsBorrowed()
         {
             void* obj = Host.CreateObject();
             PointCloudFilterProxy proxy = null;
@@ -178,7 +178,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J3_AnOutlineIsCopiedIntoItsProxy()
+        public void AnOutlineIsCopiedIntoItsProxy()
         {
             double* corners = stackalloc double[] { 0, 1, 2, 3, 4, 5 };
             OutlineProxy outline = null;

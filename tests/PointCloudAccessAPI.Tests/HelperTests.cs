@@ -8,7 +8,7 @@ namespace PointCloudAccessAPI.Tests
     public unsafe class HelperTests
     {
         [Fact]
-        public void J5_AllocateBytesPairsWithDeallocateBytes()
+        public void AllocateBytesPairsWithDeallocateBytes()
         {
             Assert.True(Module1.AllocateBytes(0UL) == null);
             Module1.DeallocateBytes(null, 0UL);
@@ -26,7 +26,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J5_CapacityAllocationsLeaveRoomForTheTerminator()
+        public void CapacityAllocationsLeaveRoomForTheTerminator()
         {
             // A capacity of 4095 chars, or of 2047 wide chars, needs 4096 bytes with its terminator:
             // the first block that takes the aligned path.
@@ -50,7 +50,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J5_ArithmeticHelpers()
+        public void ArithmeticHelpers()
         {
             Assert.Equal(16, Module1.AlignSize(13, 8U));
             Assert.Equal(16, Module1.AlignSize(16, 8U));
@@ -65,7 +65,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J5_GcHandleBoxesOwnTheirOwnHandles()
+        public void GcHandleBoxesOwnTheirOwnHandles()
         {
             APIUnmanagedBoxes.UnmanagedBox8 box, copy;
             Module1.InitUnmanagedBox(&box, typeof(string));
@@ -96,7 +96,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J5_HandlesMoveAndDetach()
+        public void HandlesMoveAndDetach()
         {
             void* value = (void*)0x40;
             long* slots = stackalloc long[2];
@@ -110,7 +110,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J5_NestedScopesShareOneStoredLock()
+        public void NestedScopesShareOneStoredLock()
         {
             int depth = Module1.nestingDepth;
             Assert.True(Module1.EnsureStoredValue());
@@ -125,7 +125,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J6_HostExceptionsGiveTheirErrorCodes()
+        public void HostExceptionsGiveTheirErrorCodes()
         {
             Assert.Equal(Err.GenericError, Module1.GetRevitServerErrorCode(null));
             Assert.Equal(Err.RevitServerCommunication, Module1.GetCommunicationErrorCode(null));

@@ -20,7 +20,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J4_ACallersOwnImplementationComesBackAsTheSameObject()
+        public void ACallersOwnImplementationComesBackAsTheSameObject()
         {
             IPointCloudAccessBase access = new OwnAccess();
             IPointCloudAccess* native = null;
@@ -43,7 +43,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J4_AHostObjectComesBackAsItsWrapperAndGoesBackAsTheSamePointer()
+        public void AHostObjectComesBackAsItsWrapperAndGoesBackAsTheSamePointer()
         {
             IPointCloudAccess* access = (IPointCloudAccess*)Host.CreateObject();
             IPointCloudAccessBase wrapper = null;
@@ -75,7 +75,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J4_TheOwnerFormsTakeTheObjectAndEmptyTheirSource()
+        public void TheOwnerFormsTakeTheObjectAndEmptyTheirSource()
         {
             void* obj = Host.CreateObject();
             ProxyLink* watch = Host.Watch(obj);
@@ -99,7 +99,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J4_NullCrossesAsNull()
+        public void NullCrossesAsNull()
         {
             ManagedProxyToNativeParameter allowNull = new ManagedProxyToNativeParameter("access", ManagedProxyToNativeOption.AllowNull);
             IPointCloudAccessBase none = null;

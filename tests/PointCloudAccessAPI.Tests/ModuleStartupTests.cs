@@ -32,7 +32,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J1_ModuleStartsWhenTheLibraryLoads()
+        public void ModuleStartsWhenTheLibraryLoads()
         {
             Assert.True(Module1.IsModuleLoaded());
             Assert.NotNull(IPointSetIteratorBridgeCreator.registered);
@@ -45,7 +45,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J1_UnloadRunsEachExitListOnceLastFirst_AndALaterLoadStartsAgain()
+        public void UnloadRunsEachExitListOnceLastFirst_AndALaterLoadStartsAgain()
         {
             calls.Clear();
             Module1._atexit_m(&RecordFirst);
@@ -72,7 +72,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J1_AFailingStepSurfacesWithItsMessage_AndReleasesItsReference()
+        public void AFailingStepSurfacesWithItsMessage_AndReleasesItsReference()
         {
             Unload();
             Action saved = Module1.perProcessInitializers[0];
@@ -95,7 +95,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J1_AFailureWhileReleasingCarriesBothExceptions()
+        public void AFailureWhileReleasingCarriesBothExceptions()
         {
             Unload();
             Module1._initatexit_app_domain();

@@ -29,7 +29,7 @@ namespace PointCloudAccessAPI.Tests
         };
 
         [Fact]
-        public void J2_ProxiesWrapHostObjectsOwnedAndBorrowed()
+        public void ProxiesWrapHostObjectsOwnedAndBorrowed()
         {
             foreach (Kind kind in kinds)
             {
@@ -56,7 +56,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J2_AnOwnedObjectIsUsedBeforeTheWeakHandle()
+        public void AnOwnedObjectIsUsedBeforeTheWeakHandle()
         {
             void* obj = Host.CreateObject();
             using PointCloudFilterProxy proxy = new PointCloudFilterProxy((PointCloudFilter*)obj, true);
@@ -67,7 +67,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J2_DisposedAndDestroyedAreToldApart()
+        public void DisposedAndDestroyedAreToldApart()
         {
             void* obj = Host.CreateObject();
             PointIteratorProxy disposed = new PointIteratorProxy((PointIterator*)obj, false);
@@ -91,7 +91,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J2_AnOwnedObjectIsReleasedExactlyOnce()
+        public void AnOwnedObjectIsReleasedExactlyOnce()
         {
             void* obj = Host.CreateObject();
             ProxyLink* watch = Host.Watch(obj);
@@ -121,7 +121,7 @@ namespace PointCloudAccessAPI.Tests
         }
 
         [Fact]
-        public void J2_AnIteratorKeepsItsCollectionReachable()
+        public void AnIteratorKeepsItsCollectionReachable()
         {
             (PointIteratorProxy iterator, WeakReference collection) = MakeIteratorOverCollection();
             GC.Collect();
